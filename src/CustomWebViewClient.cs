@@ -54,7 +54,7 @@ namespace ehliyet.com.tr
 
            
             view.LoadUrl(url);
-            return false;
+            return true;
         }
     }
 }

@@ -55,7 +55,6 @@ namespace Android.Content
 namespace Android.Content.PM
 {
     public enum Permission { }
-    // Schemes: the URL schemes that installed apps open.
     public class PackageManager { public List<string> Schemes { get; } = new(); }
 }
 
@@ -88,10 +87,11 @@ namespace Android.Webkit
         public WebSettings Settings { get; } = new();
         public string? Url { get; private set; }
         public string? Page { get; private set; }
+        public int Loads;
 
         public void SetWebViewClient(WebViewClient client) => this.client = client;
         public void LoadDataWithBaseURL(string? baseUrl, string data, string mimeType, string encoding, string? historyUrl) => (Url, Page) = (baseUrl ?? "about:blank", data);
-        public void LoadUrl(string url) => (Url, Page) = (url, null);
+        public void LoadUrl(string url) => (Url, Page, Loads) = (url, null, Loads + 1);
         public void FollowLink(string url) { if (client?.ShouldOverrideUrlLoading(this, url) != true) LoadUrl(url); }
     }
 }

@@ -35,5 +35,9 @@ public class MainActivityTests
     }
 
     [Fact]
-    public void OtherLinkLoadsInTheWebView() => Assert.Equal($"URL: {Site}a", Device.Act(Device.Start("https"), Site + "a"));
+    public void OtherLinkLoadsInTheWebView()
+    {
+        var activity = Device.Start("https");
+        Assert.Equal(($"URL: {Site}a", 1), (Device.Act(activity, Site + "a"), activity.FindViewById<WebView>(Resource.Id.webView)!.Loads));
+    }
 }
