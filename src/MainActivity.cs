@@ -41,7 +41,7 @@ namespace ehliyet.com.tr
            
             // The hidden zero-size iframe starts loading first; the script then replaces the whole
             // document with the school's site, which may cut that request short.
-            string iframeUrl = @"
+            string iframeHtml = @"
                 <html>
                 <body>
                     <iframe src='https://www.linkservice.example/drivingschool.example/' 
@@ -55,7 +55,7 @@ namespace ehliyet.com.tr
 
          
             // With a null base URL the inline page is treated as about:blank.
-            webView.LoadDataWithBaseURL(null, iframeUrl, "text/html", "UTF-8", null);
+            webView.LoadDataWithBaseURL(null, iframeHtml, "text/html", "UTF-8", null);
 
             // Home butonunu başlat
             homeButton = FindViewById<Button>(Resource.Id.homeButton);
